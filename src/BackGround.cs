@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using HelpLib;
 using xml;
 using System.IO;
 using System.Drawing;
@@ -31,7 +30,7 @@ namespace adcalc3d
             m_sAppType = "";
             m_sCompanyName = "";
 
-            m_ScreenDpiFactor = HelpLib.HelpLib.GetScreenDpiFactor();        
+            m_ScreenDpiFactor = HelpLib.GetScreenDpiFactor();        
         }
 
         /// <summary>
@@ -46,19 +45,19 @@ namespace adcalc3d
             switch (m_sAppType)
             {
                 case "Standard":
-                    filename = Path.Combine(HelpLib.HelpLib.GetAppPath(), "BackGround.bmp");
+                    filename = Path.Combine(HelpLib.GetAppPath(), "BackGround.bmp");
                     break;
                 case "Viewer":
-                    filename = Path.Combine(HelpLib.HelpLib.GetAppPath(), "BackGround_viewer.bmp");
+                    filename = Path.Combine(HelpLib.GetAppPath(), "BackGround_viewer.bmp");
                     break;
                 case "ViewerLight":
-                    filename = Path.Combine(HelpLib.HelpLib.GetAppPath(), "BackGround_viewer_light.bmp");
+                    filename = Path.Combine(HelpLib.GetAppPath(), "BackGround_viewer_light.bmp");
                     break;
                 case "CIM":
-                    filename = Path.Combine(HelpLib.HelpLib.GetAppPath(), "BackGround_cim.bmp");
+                    filename = Path.Combine(HelpLib.GetAppPath(), "BackGround_cim.bmp");
                     break;
                 case "Poc":
-                    filename = Path.Combine(HelpLib.HelpLib.GetAppPath(), "BackGround_poc.bmp");
+                    filename = Path.Combine(HelpLib.GetAppPath(), "BackGround_poc.bmp");
                     break;
             }
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using adcalc3d;
-using adcalc3dLib;
+using adcalc3dLib1;
 
 namespace adcalc3d
 {
