@@ -436,8 +436,9 @@ namespace adcalc3d
             // This is the Z component of the normal. Near zero means a vertical plane, which has
             // no single height per X/Y. A negative value also fails, so the points must run
             // counter-clockwise seen from above. For example, (0,0,10), (10,0,10), (0,10,20)
-            // passes, but the same points with the last two swapped fail.
-            if (GetDot(v3, nv) < 1E-06)
+            // passes, but the same points with the last two swapped fail. Collinear points give
+            // a NaN normal, which is rejected too.
+            if (double.IsNaN(GetDot(v3, nv)) || GetDot(v3, nv) < 1E-06)
             {
                 return false;
             }

@@ -398,7 +398,7 @@ namespace adcalc3d
 			Scale = ScaleX < ScaleY ? ScaleX : ScaleY;
 
 			// When the x extent fills the square, x runs from 350 to 650 units.
-			TranslateX = PaperWidth - PaperHeight / 2 + (this.m_Bounds[2] - this.m_Bounds[0]) / 2 * Scale;
+			TranslateX = PaperWidth + PaperHeight / 2 - (this.m_Bounds[2] - this.m_Bounds[0]) / 2 * Scale;
 			// The lower y bound maps below the band centre by half the scaled height, which
 			// centres the data vertically.
 			TranslateY = Top + PaperHeight / 2 + (this.m_Bounds[3] - this.m_Bounds[1]) / 2 * Scale;
