@@ -738,6 +738,9 @@ namespace adcalc3d
             // Get data from the form
             GetFormData();
 
+            // A smaller layer count brings the range of layers back within it, as on loading.
+            InitializeMatFile();
+
             // Set data to each part of the form
             SetFormData();
         }
@@ -830,10 +833,12 @@ namespace adcalc3d
             m_MatFile.m_Data = matData;
 
             // Original calc
+            // The layer sheets are read first, under the stored layer count they are shown for,
+            // before GetFormData_Setting1 stores a new count.
+            GetFormData_XYZdata();
             GetFormData_Setting1();
             GetFormData_Setting2();
             GetFormData_Setting3();
-            GetFormData_XYZdata();
             GetFormData_Soil();
 
             // Original calc table file

@@ -7,66 +7,6 @@ namespace adcalc3d
     public partial class frmParameter_Standard_jp : Form
     {
     
-        /// <summary>
-        /// LicenseFile利用タイプ
-        /// </summary>
-        public string m_AppType;
-        /// <summary>
-        /// LicenseFile利用 ローカライズ
-        /// </summary>
-        public string m_LocalizationType;
-        /// <summary>
-        /// LicenseFile利用 ライセンスタイプ
-        /// </summary>
-        public string m_LicenseType;
-
-        private MatFile m_MatFile;
-
-        private ComboBox cmbSetting1_NumberOfLayers;
-        private ComboBox cmbSetting1_SlidingDirectionOfLandslide;
-        private TextBox txtSetting1_Dy;
-        private TextBox txtSetting1_Dx;
-        private TextBox txtSetting1_Ymax;
-        private TextBox txtSetting1_Ymin;
-        private TextBox txtSetting1_Xmax;
-        private TextBox txtSetting1_Xmin;
-        private TextBox txtSetting1_SeismicCoeff;
-        private TextBox txtSetting1_ResidualRateOfWaterPressure_mu;
-        private TextBox txtSetting1_LowestLowWaterLevel_LLWL;
-        private TextBox txtSetting1_HighestHighWaterLevel_HHWL;
-        private TextBox txtSetting1_DesignedSafetyFactor;
-        private ComboBox cmbSetting1_CalcEffeResistanceForce;
-        private ComboBox cmbSetting1_TriangularPrismElementsUsed;
-        private ComboBox cmbSetting1_LandslideBoundaryUsed;
-        private ComboBox cmbSetting1_SIUnits;
-        private ComboBox cmbSetting1_WaterPressureTreatedAs;
-        private TextBox txtSetting1_SpecifySlidingDirection_AlphaDegrees;
-        private Label lblSetting1_Size;
-
-        private ComboBox cmbSetting2_w_minus_u;
-        private Label lblSetting2_w_minus_u;
-        private TextBox txtSetting2_Y2_CoordOn2DPlane;
-        private TextBox txtSetting2_X2_CoordOn2DPlane;
-        private TextBox txtSetting2_Y1_CoordOn2DPlane;
-        private TextBox txtSetting2_X1_CoordOn2DPlane;
-        private Label lblSetting2_Y2_CoordOn2DPlane;
-        private Label lblSetting2_X2_CoordOn2DPlane;
-        private Label lblSetting2_Y1_CoordOn2DPlane;
-        private Label lblSetting2_X1_CoordOn2DPlane;
-        private ComboBox cmbSetting2_StabilityAnalysis2D;
-        private ComboBox cmbSetting2_TunnelLoosening;
-        private ComboBox cmbSetting2_AnchorWork;
-        private ComboBox cmbSetting2_PileWork;
-        private ComboBox cmbSetting2_RangeOfLayer;
-        private ComboBox cmbSetting2_CalculationFormula;
-        private TextBox txtSetting2_SafetyFactorUsedInInverseCalculation;
-        private TextBox txtSetting2_SpecifyCohesion_InternalFrictionAngle;
-        private ComboBox cmbSetting2_InverseCalculation;
-        private Label lblSetting2_EndAngle_Alpha2;
-        private TextBox txtSetting2_EndAngle_Alpha2;
-        private TextBox txtSetting2_StartingAngle_Alpha1;
-        private Label lblSetting2_StartingAngle_Alpha1;
-
         private void SetFormData_Setting1()
         {
             // Works on a clone, so the controls read a snapshot, and nothing here changes the
@@ -539,6 +479,8 @@ namespace adcalc3d
             Data_tmp.Setting2.CalculationFormula = MatFile.GetCalculationFormulaIndex(cmbSetting2_CalculationFormula.Text, m_LocalizationType);
             Data_tmp.Setting2.PileWork = cmbSetting2_PileWork.SelectedIndex + 1;
             Data_tmp.Setting2.RangeOfLayer = cmbSetting2_RangeOfLayer.SelectedIndex + 1;
+            // 範囲の対象: as InitializeMatFile, a range past a lowered layer count goes back to 1.
+            if (Data_tmp.Setting2.RangeOfLayer > Data_tmp.Setting1.NumberOfLayers) { Data_tmp.Setting2.RangeOfLayer = 1; }
             Data_tmp.Setting2.AnchorWork = cmbSetting2_AnchorWork.SelectedIndex + 1;
             Data_tmp.Setting2.TunnelLoosening = cmbSetting2_TunnelLoosening.SelectedIndex + 1;
             Data_tmp.Setting2.StabilityAnalysis2D = cmbSetting2_StabilityAnalysis2D.SelectedIndex + 1;

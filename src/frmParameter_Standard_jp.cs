@@ -744,10 +744,12 @@ namespace adcalc3d
 			MatFile.MatData data = m_MatFile.m_Data.Clone();
 			data.Title = txtTitle.Text;
 			m_MatFile.m_Data = data;
+			// The layer sheets are read while m_Data still holds the old layer count, before
+			// GetFormData_Setting1 stores the new one, so each sheet stays on its layer.
+			GetFormData_XYZdata();
 			GetFormData_Setting1();
 			GetFormData_Setting2();
 			GetFormData_Setting3();
-			GetFormData_XYZdata();
 			GetFormData_Soil();
 			m_PileData.GetGridViewInput(ref dgvPile);
 			m_AnchorData.GetGridViewInput(ref dgvAnchor);

@@ -1,4 +1,4 @@
-namespace fendalix
+namespace adcalc3d
 {
     partial class frmMosaicSurface_jp
     {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 
-namespace fendalix
+namespace adcalc3d
 {
     public partial class frmMosaicSurface_jp : Form
     {

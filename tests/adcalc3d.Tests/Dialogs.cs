@@ -13,6 +13,12 @@ namespace adcalc3d.Tests
     /// </summary>
     static class Dialogs
     {
+        /// <summary>Mono's file dialog refuses a typed path while the folder it starts in (the desktop) is missing.</summary>
+        static Dialogs()
+        {
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
+
         /// <summary>Runs the action; returns the text of each modal window answered (a message box's message).</summary>
         public static List<string> Run(Action action, params Action<Form>[] answers)
         {
