@@ -479,8 +479,6 @@ namespace adcalc3d
             Data_tmp.Setting2.CalculationFormula = MatFile.GetCalculationFormulaIndex(cmbSetting2_CalculationFormula.Text, m_LocalizationType);
             Data_tmp.Setting2.PileWork = cmbSetting2_PileWork.SelectedIndex + 1;
             Data_tmp.Setting2.RangeOfLayer = cmbSetting2_RangeOfLayer.SelectedIndex + 1;
-            // 範囲の対象: as InitializeMatFile, a range past a lowered layer count goes back to 1.
-            if (Data_tmp.Setting2.RangeOfLayer > Data_tmp.Setting1.NumberOfLayers) { Data_tmp.Setting2.RangeOfLayer = 1; }
             Data_tmp.Setting2.AnchorWork = cmbSetting2_AnchorWork.SelectedIndex + 1;
             Data_tmp.Setting2.TunnelLoosening = cmbSetting2_TunnelLoosening.SelectedIndex + 1;
             Data_tmp.Setting2.StabilityAnalysis2D = cmbSetting2_StabilityAnalysis2D.SelectedIndex + 1;

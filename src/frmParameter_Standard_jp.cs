@@ -658,6 +658,8 @@ namespace adcalc3d
 			// the calculation formula) can add or remove tab pages and dependent options straight
 			// away.
 			GetFormData();
+			// A smaller layer count brings the range of layers back within it, as on loading.
+			InitializeMatFile();
 			SetFormData();
 		}
 

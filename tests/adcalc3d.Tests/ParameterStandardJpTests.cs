@@ -29,7 +29,6 @@ namespace adcalc3d.Tests
                 m_AppType = "Standard", m_LocalizationType = "Japanese", m_LicenseType = "Product"
             });
             var forms = new List<Form>();
-            pm.m_SettingsData.SetMatFileAll(mat);   // the file dialog opens in this folder
             try
             {
                 var texts = Dialogs.Run(() => pm.OnMenuClick("計算条件設定"), Dialogs.OpenFile(mat), form =>

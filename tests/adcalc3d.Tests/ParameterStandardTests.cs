@@ -34,14 +34,21 @@ namespace adcalc3d.Tests
         }
 
         // As ProcessManager.ClickParameter opens it.
-        frmParameter_Standard_en Open()
+        Form Open(string language = "English")
         {
-            var pm = new ProcessManager { m_AppType = "Standard", m_LocalizationType = "English", m_LicenseType = "Product" };
+            var pm = new ProcessManager { m_AppType = "Standard", m_LocalizationType = language, m_LicenseType = "Product" };
             pm.m_LicenseDataList.AddRange(new[] { "LayerMax", "CalculationFormula1", "CalculationFormula2", "CalculationFormula3" });
-            var frm = new frmParameter_Standard_en { m_FileName = Mat };
-            frm.SetProcessManager(pm);
-            frm.Show();
-            return frm;
+            if (language == "English")
+            {
+                var en = new frmParameter_Standard_en { m_FileName = Mat };
+                en.SetProcessManager(pm);
+                en.Show();
+                return en;
+            }
+            var jp = new frmParameter_Standard_jp { m_FileName = Mat };
+            jp.SetProcessManager(pm);
+            jp.Show();
+            return jp;
         }
 
         static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
@@ -118,10 +125,12 @@ namespace adcalc3d.Tests
             }
         }
 
-        [Fact]
-        public void LayerChange_KeepsEachSheetOnItsLayer_AndTheRangeWithinTheCount()
+        [Theory]
+        [InlineData("English")]
+        [InlineData("Japanese")]
+        public void LayerChange_KeepsEachSheetOnItsLayer_AndTheRangeWithinTheCount(string language)
         {
-            var frm = Open();
+            var frm = Open(language);
             var layers = C<ComboBox>(frm, "cmbSetting1_NumberOfLayers");
             layers.SelectedIndex = 2;
             Set(frm, "cmbXYZdata_FileName_Layer1", "l3.xyz");
