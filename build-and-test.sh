@@ -16,6 +16,7 @@ dotnet build tests/adcalc3d.Tests -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
 status=0
+rm -f tests/adcalc3d.Tests/bin/results.xml
 xvfb-run -a mono "$runner" tests/adcalc3d.Tests/bin/Debug/net48/adcalc3d.Tests.dll \
     -noshadow -parallel none -xml tests/adcalc3d.Tests/bin/results.xml || status=$?
 python3 - <<'PY'

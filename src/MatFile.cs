@@ -811,9 +811,10 @@ namespace adcalc3d
         /// </summary>
         bool IsBinary(string file_name, ref bool retval)
         {
+            FileStream fs = null;
             try
             {
-                FileStream fs = new FileStream(file_name, FileMode.Open, FileAccess.Read);
+                fs = new FileStream(file_name, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
 
                 if (ReadBinaryString(ref br, 15) == "binary")
@@ -829,6 +830,7 @@ namespace adcalc3d
             }
             catch
             {
+                fs?.Dispose();
                 return false;
             }
             return true;
@@ -1377,11 +1379,12 @@ namespace adcalc3d
         /// </summary>
         public bool ReadBinary(string file_name)
         {
+            FileStream fs = null;
             try
             {
                 int ii, jj;
 
-                FileStream fs = new FileStream(file_name, FileMode.Open, FileAccess.Read);
+                fs = new FileStream(file_name, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
 
                 if (ReadBinaryString(ref br, 15) != "binary")
@@ -1532,6 +1535,7 @@ namespace adcalc3d
             }
             catch
             {
+                fs?.Dispose();
                 return false;
             }
 
@@ -1720,9 +1724,10 @@ namespace adcalc3d
         /// </summary>
         public bool WriteBinary(string file_name)
         {
+            FileStream fs = null;
             try
             {
-                FileStream fs = new FileStream(file_name, FileMode.Create);
+                fs = new FileStream(file_name, FileMode.Create);
                 BinaryWriter bw = new BinaryWriter(fs);
 
                 SetTime();
@@ -1842,6 +1847,7 @@ namespace adcalc3d
             }
             catch
             {
+                fs?.Dispose();
                 return false;
             }
             return true;

@@ -376,11 +376,11 @@ namespace adcalc3d
 
             double[] v3 = new double[] { 0, 0, 1 };
             double dot = GetDot(v1v2, v3);
-            // The normal's Z must be positive. This rejects a vertical plane and also three points
-            // entered clockwise as seen from above, so the point order matters. (0,0), (10,0),
-            // (0,10) passes, but swapping the last two fails. Collinear points give a zero cross
-            // product, whose normalisation is 0/0, so the dot is NaN and is rejected here too.
-            if (double.IsNaN(dot) || dot < 0.000001)
+            // The normal's Z must not be near zero, which rejects a vertical plane. Its sign only
+            // follows the order of the points, and GetPlaneDataZ gives the same height for either.
+            // Collinear points give a zero cross product, whose normalisation is 0/0, so the dot
+            // is NaN and is rejected here too.
+            if (double.IsNaN(dot) || Math.Abs(dot) < 0.000001)
             {
                 return false;
             }
@@ -398,8 +398,8 @@ namespace adcalc3d
         /// Returns the Z at which the vertical line through (x, y) meets the plane through
         /// PlanePoint with normal PlaneVector. The line starts at (x, y, 0) with direction (0, 0,
         /// 1), so the parameter t is itself the elevation. dt2 is the normal's Z component, which
-        /// GetCoordinateToPlaneData keeps above zero, so the division never hits zero for a plane
-        /// it accepted. Example: points (0,0,0), (10,0,1), (0,10,0) give a normal along (-1, 0,
+        /// GetCoordinateToPlaneData keeps away from zero, so the division never hits zero for a
+        /// plane it accepted. Example: points (0,0,0), (10,0,1), (0,10,0) give a normal along (-1, 0,
         /// 10); at (5, 3), dt1 = 0 - (-5) = 5 and dt2 = 10, so z = 0.5, matching z = x / 10.
         /// </summary>
         private double GetPlaneDataZ(double x, double y, double[] PlaneVector, double[] PlanePoint)

@@ -434,11 +434,10 @@ namespace adcalc3d
             double[] nv = { 0, 0, 1 };
 
             // This is the Z component of the normal. Near zero means a vertical plane, which has
-            // no single height per X/Y. A negative value also fails, so the points must run
-            // counter-clockwise seen from above. For example, (0,0,10), (10,0,10), (0,10,20)
-            // passes, but the same points with the last two swapped fail. Collinear points give
-            // a NaN normal, which is rejected too.
-            if (double.IsNaN(GetDot(v3, nv)) || GetDot(v3, nv) < 1E-06)
+            // no single height per X/Y. Its sign only follows the order of the points, and
+            // GetPlaneDataZ gives the same height for either sign. Collinear points give a NaN
+            // normal, which is rejected too.
+            if (double.IsNaN(GetDot(v3, nv)) || Math.Abs(GetDot(v3, nv)) < 1E-06)
             {
                 return false;
             }
@@ -469,8 +468,8 @@ namespace adcalc3d
             double[] P1 = { x, y, 0 };
 
             double a = GetDot(PlaneVector, PlanePoint) - GetDot(PlaneVector, P1);
-            // b is n_z. It is at least 1E-06 when PlaneVector comes from GetCoordinateToPlaneData,
-            // so the division is defined.
+            // b is n_z. Its size is at least 1E-06 when PlaneVector comes from
+            // GetCoordinateToPlaneData, so the division is defined.
             double b = GetDot(PlaneVector, nv);
 
             double t = a / b;

@@ -160,12 +160,21 @@ namespace adcalc3d
         private void CreateComposeFileList()
         {
             // Rebuilt from scratch on every folder pick, so entries from a previous folder never
-            // remain. Subfolders are searched, but only the bare file name is kept, not its
-            // subfolder path.
+            // remain. Subfolders are searched, and each name is kept relative to the chosen
+            // folder, with its subfolder part.
             m_ComposeFileList = new List<string>();
 
             // フォルダ名を調べて全部のファイルをリストに入れる
-            string[] files = Directory.GetFiles(txtFolderName.Text, "*", SearchOption.AllDirectories);
+            // A subfolder that cannot be read leaves the chosen folder's own files.
+            string[] files;
+            try
+            {
+                files = Directory.GetFiles(txtFolderName.Text, "*", SearchOption.AllDirectories);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                files = Directory.GetFiles(txtFolderName.Text, "*", SearchOption.TopDirectoryOnly);
+            }
             foreach (string file in files)
             {
                 // Lowercased so ".XYZ" and ".Stl" are accepted as well.
@@ -173,7 +182,7 @@ namespace adcalc3d
 
                 if (ext == ".xyz" || ext == ".stl")
                 {
-                    m_ComposeFileList.Add(Path.GetFileName(file));
+                    m_ComposeFileList.Add(file.Substring(txtFolderName.Text.Length).TrimStart(Path.DirectorySeparatorChar));
                 }
             }
         }
@@ -701,10 +710,10 @@ namespace adcalc3d
             // The parameter is "4/" followed by the folder, for example "4/C:\data". The work file
             // must already exist in that folder. The dialog is hidden during the run and shown
             // again afterwards.
-            HelpLib.RunProcessWait(FileName, Param);
+            bool result = HelpLib.RunProcessWait(FileName, Param);
             base.Show();
 
-			return true;
+			return result;
         }
         
         /// <summary>

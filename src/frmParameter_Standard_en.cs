@@ -700,6 +700,8 @@ namespace adcalc3d
             m_PileData.InitData();
             m_AnchorData.InitData();
             m_TunnelData.InitData();
+            m_NodePointData.InitData();
+            m_NodeElementData.InitData();
         }
 
         // Read the table file data

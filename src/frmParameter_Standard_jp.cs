@@ -618,14 +618,13 @@ namespace adcalc3d
 			m_MatFile.m_Data = data;
 		}
 
-		/// <summary>
-		/// The node tables are left alone here.
-		/// </summary>
 		private void InitTableFileData()
 		{
 			m_PileData.InitData();
 			m_AnchorData.InitData();
 			m_TunnelData.InitData();
+			m_NodePointData.InitData();
+			m_NodeElementData.InitData();
 		}
 
 		private void ReadTableFileData()

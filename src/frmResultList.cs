@@ -437,6 +437,7 @@ namespace adcalc3d
 				PenSize = 2;
 			}
 
+			pen.Dispose();
 			pen = new Pen(Color.Black, PenSize);
 
 			foreach (Mesh work in this.m_MeshList)
@@ -468,6 +469,7 @@ namespace adcalc3d
 				PenSize = 3;
 			}
 
+			pen.Dispose();
 			pen = new Pen(Color.Red, PenSize);
 
 			double[]	vector = new double[2];
@@ -516,6 +518,7 @@ namespace adcalc3d
 			GetDrawPosition(ref x1, ref y1, PosX, PosY, this.m_Bounds, Scale, TranslateX, TranslateY);
 
 			g.DrawLine(pen, x0, y0, x1, y1);
+			pen.Dispose();
 
 			/* ============= スケールの描画 ============= */
 

@@ -167,15 +167,22 @@ namespace adcalc3d
         //////////////////////////////////////////////////////////////////////////////
         private void CreateComposeFileList() {
             m_ComposeFileList = new List<string>();
-            // Searches subfolders too. This throws if the folder no longer exists.
-            string[] files = System.IO.Directory.GetFiles(txtFolderName.Text, "*", System.IO.SearchOption.AllDirectories);
+            // Searches subfolders too; a subfolder that cannot be read leaves the folder's own
+            // files. This throws if the folder no longer exists.
+            string[] files;
+            try {
+                files = System.IO.Directory.GetFiles(txtFolderName.Text, "*", System.IO.SearchOption.AllDirectories);
+            }
+            catch (UnauthorizedAccessException) {
+                files = System.IO.Directory.GetFiles(txtFolderName.Text, "*", System.IO.SearchOption.TopDirectoryOnly);
+            }
             foreach (string file in files) {
                 // Lower-cased so ".XYZ" and ".STL" also match.
                 string ext = Path.GetExtension(file).ToLower();
                 if (ext == ".xyz" || ext == ".stl") {
-                    // Only the name is kept, without the folder part, so the name is all that is
-                    // shown and written to the work file.
-                    m_ComposeFileList.Add(Path.GetFileName(file));
+                    // The name is kept relative to the chosen folder, so a file in a subfolder is
+                    // shown and written to the work file with its subfolder part.
+                    m_ComposeFileList.Add(file.Substring(txtFolderName.Text.Length).TrimStart(Path.DirectorySeparatorChar));
                 }
             }
         }
@@ -567,10 +574,10 @@ namespace adcalc3d
             Param = CommandNo.ToString() + "/" + txtFolderName.Text;
             // The dialog stays hidden until the external program exits.
             this.Hide();
-            HelpLib.RunProcessWait(FileName, Param);
+            bool result = HelpLib.RunProcessWait(FileName, Param);
             this.Show();
 
-            return true;
+            return result;
         }
 
 

@@ -14,9 +14,11 @@
 #define CSIDL_APPDATA 0x001A
 #define CSIDL_COMMON_APPDATA 0x0023
 
-/* Reads the whole file; NULL when it cannot be read. */
+/* Reads the whole file; NULL when it cannot be read or is no plain file (a folder). */
 static char *read_all(const char *path)
 {
+    struct stat st;
+    if (stat(path, &st) != 0 || !S_ISREG(st.st_mode)) return NULL;
     FILE *f = fopen(path, "rb");
     if (!f) return NULL;
     fseek(f, 0, SEEK_END);

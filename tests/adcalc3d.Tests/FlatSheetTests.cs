@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -8,17 +9,21 @@ namespace adcalc3d.Tests
 {
     public class FlatSheetTests
     {
+        // The same plane from points counter-clockwise and clockwise seen from above.
         [Theory]
-        [InlineData("0 0 10|10 0 10|0 10 20", "作成が終わりました")]
-        [InlineData("0 0 10|10 10 20|20 20 30", "座標データが不正です")]
-        public void CreateSheet_WritesAPlane_AndRefusesPointsOnOneLine(string points, string message)
+        [InlineData(typeof(frmFlatSheetCreate_jp), "0 0 10|10 0 10|0 10 20", "作成が終わりました")]
+        [InlineData(typeof(frmFlatSheetCreate_jp), "0 0 10|0 10 20|10 0 10", "作成が終わりました")]
+        [InlineData(typeof(frmFlatSheetCreate_en), "0 0 10|0 10 20|10 0 10", "作成が終わりました")]
+        [InlineData(typeof(frmFlatSheetCreate_jp), "0 0 10|10 10 20|20 20 30", "座標データが不正です")]
+        public void CreateSheet_WritesAPlane_AndRefusesPointsOnOneLine(Type form, string points, string message)
         {
             string folder = Path.Combine(Path.GetTempPath(), "flat_sheet_test");
             Directory.CreateDirectory(folder);
             string output = Path.Combine(folder, "PLANE.XYZ");
             File.Delete(output);
 
-            var frm = new frmFlatSheetCreate_jp { m_LicenseType = "Product" };
+            var frm = (Form)Activator.CreateInstance(form);
+            form.GetField("m_LicenseType").SetValue(frm, "Product");
             frm.Show();
             Control Find(string name) => Dialogs.All(frm).First(c => c.Name == name);
             foreach (var (name, value) in new[] { ("txtXmin", "0"), ("txtXmax", "10"), ("txtDx", "5"), ("txtYmin", "0"),

@@ -37,9 +37,9 @@ namespace adcalc3d.Tests
         }
 
         [Theory]
-        [InlineData(typeof(frmMain_Standard_en), "English", "Mosaic Surfaces", "Calculating Success", "CALC3D_e3.exe")]
-        [InlineData(typeof(frmMain_Standard_jp), "Japanese", "面合成", "作成が終わりました", "CALC3D_3.exe")]
-        public void CreateAndPreview_WriteTheWorkFile_RunTheSolverInMode4ThenPreSystem2(Type window, string language, string caption, string done, string solver)
+        [InlineData(typeof(frmMain_Standard_en), "English", "Mosaic Surfaces", "Calculating Success", "Failed to calculate", "CALC3D_e3.exe")]
+        [InlineData(typeof(frmMain_Standard_jp), "Japanese", "面合成", "作成が終わりました", "作成できませんでした", "CALC3D_3.exe")]
+        public void CreateAndPreview_WriteTheWorkFile_RunTheSolverInMode4ThenPreSystem2(Type window, string language, string caption, string done, string failed, string solver)
         {
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             File.WriteAllLines(Path.Combine(dir, "A.XYZ"), new[] { " 0 0 1", " 100 100 1" });
@@ -58,7 +58,7 @@ namespace adcalc3d.Tests
                 Control Find(string name) => Dialogs.All(f).First(c => c.Name == name);
                 ((Button)Find("btnSelectFolder")).PerformClick();
                 ((ComboBox)Find("cmbComposeFile1")).SelectedItem = "A.XYZ";
-                ((ComboBox)Find("cmbComposeFile3")).SelectedItem = "B.XYZ";
+                ((ComboBox)Find("cmbComposeFile3")).SelectedItem = Path.Combine("sub", "B.XYZ");
                 foreach (var (name, value) in new[] { ("txtXmax", "50"), ("txtDx", "5"), ("txtOutputFileName", "MOSAIC") })
                     Find(name).Text = value;
                 ((CheckBox)Find("chkKuriging")).Checked = true;
@@ -66,6 +66,11 @@ namespace adcalc3d.Tests
                 ((ComboBox)Find("cmbUseSurface")).SelectedIndex = 1;
                 ((Button)Find("btnCreateOutputFile")).PerformClick();
                 written = File.ReadAllLines(work);
+                // Without the solver the calculation fails.
+                string program = Path.Combine(HelpLib.GetAppPath(), solver);
+                File.Move(program, program + ".off");
+                try { ((Button)Find("btnCreateOutputFile")).PerformClick(); }
+                finally { File.Move(program + ".off", program); }
                 File.WriteAllText(Path.Combine(dir, "MOSAIC.XYZ"), " 0 0 1");
                 ((Button)Find("btnPlot")).PerformClick();
                 ((Button)Find("btnOK")).PerformClick();
@@ -73,12 +78,12 @@ namespace adcalc3d.Tests
             string[] texts = null;
             var programs = Programs(() => texts = Dialogs.Run(() => ((MenuStrip)main.Controls["menuStrip"]).Items.Cast<ToolStripMenuItem>()
                 .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick(),
-                fill, Dialogs.Click("OK"), Dialogs.Click("OK")).ToArray());
+                fill, Dialogs.Click("OK"), Dialogs.Click("OK"), Dialogs.Click("OK")).ToArray());
             main.Dispose();
 
-            Assert.Equal(new[] { caption, done }, new[] { texts[0], texts[2] });
-            Assert.Equal(3, texts.Length);
-            Assert.Equal(new[] { "MOSAIC.XYZ", "0.000000, 0.000000, 50.000000, 100.000000, 5.000000, 10.000000, 1, 3, 2", "2", "A.XYZ", "B.XYZ" }, written);
+            Assert.Equal(new[] { caption, done, failed }, new[] { texts[0], texts[2], texts[3] });
+            Assert.Equal(4, texts.Length);
+            Assert.Equal(new[] { "MOSAIC.XYZ", "0.000000, 0.000000, 50.000000, 100.000000, 5.000000, 10.000000, 1, 3, 2", "2", "A.XYZ", Path.Combine("sub", "B.XYZ") }, written);
             Assert.Equal(new[] { solver + " 4/" + dir, "PreSystem2.exe " + work }, programs.Where(l => l.Contains(".exe ")));
             Assert.False(File.Exists(work));
         }

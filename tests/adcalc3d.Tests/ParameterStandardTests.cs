@@ -128,6 +128,24 @@ namespace adcalc3d.Tests
         [Theory]
         [InlineData("English")]
         [InlineData("Japanese")]
+        public void New_StartsWithoutTheNodeTablesOfTheFileBefore(string language)
+        {
+            File.WriteAllText(Path.ChangeExtension(Mat, ".ND"), "1.0 2.0\r\n");
+            File.WriteAllText(Path.ChangeExtension(Mat, ".EM"), "1 2 3\r\n");
+            var frm = Open(language);
+            string created = Path.Combine(dir, "B.MAT");
+            var file = (ToolStripMenuItem)C<MenuStrip>(frm, "menuStrip").Items[0];
+            Dialogs.Run(() => file.DropDownItems.Cast<ToolStripItem>().First(m => m.Text == "New" || m.Text == "新規作成").PerformClick(),
+                Dialogs.OpenFile(created));
+
+            Assert.True(File.Exists(created));
+            Assert.False(File.Exists(Path.ChangeExtension(created, ".ND")));
+            Assert.False(File.Exists(Path.ChangeExtension(created, ".EM")));
+        }
+
+        [Theory]
+        [InlineData("English")]
+        [InlineData("Japanese")]
         public void LayerChange_KeepsEachSheetOnItsLayer_AndTheRangeWithinTheCount(string language)
         {
             var frm = Open(language);
