@@ -168,6 +168,7 @@ namespace adcalc3d
         {
             try
             {
+                GetGridViewCoordinateInput();
                 IDataObject data = Clipboard.GetDataObject();
                 if (!data.GetDataPresent(DataFormats.Text))
                 {

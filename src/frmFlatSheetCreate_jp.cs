@@ -186,6 +186,8 @@ namespace adcalc3d
 
             try
             {
+                GetGridViewCoordinateInput();
+
                 // クリップボードからデータを取得
                 IDataObject idataobject = Clipboard.GetDataObject();
 

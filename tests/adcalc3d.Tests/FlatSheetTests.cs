@@ -52,5 +52,25 @@ namespace adcalc3d.Tests
                 Assert.False(File.Exists(output));
             }
         }
+
+        [Theory]
+        [InlineData(typeof(frmFlatSheetCreate_jp))]
+        [InlineData(typeof(frmFlatSheetCreate_en))]
+        public void Paste_KeepsTheTypedRowsItDoesNotReplace(Type form)
+        {
+            var frm = (Form)Activator.CreateInstance(form);
+            frm.Show();
+            Control Find(string name) => Dialogs.All(frm).First(c => c.Name == name);
+            var table = (DataTable)((DataGridView)Find("dgvCoordinate")).DataSource;
+            for (int i = 0; i < 3; i++)
+                for (int j = 0; j < 3; j++) table.Rows[i][j + 1] = (i * 3 + j).ToString();
+            Clipboard.SetText("7\t8\t9");
+            ((Button)Find("btnCoordinate_Paste")).PerformClick();
+            table = (DataTable)((DataGridView)Find("dgvCoordinate")).DataSource;
+            frm.Close();
+
+            Assert.Equal(new[] { "7", "8", "9", "3", "4", "5", "6", "7", "8" },
+                table.Rows.Cast<DataRow>().SelectMany(r => new[] { r[1], r[2], r[3] }).Select(v => v.ToString()));
+        }
     }
 }
