@@ -374,8 +374,16 @@ namespace adcalc3d {
 			// Searches every subdirectory but keeps only the bare file name. Files with the same
 			// name in different folders therefore appear twice, and their folders are lost. The
 			// extension test ignores case. Directory.GetFiles throws if the directory of
-			// m_FileName does not exist.
-			foreach (String name in Directory.GetFiles(dirName, "*", System.IO.SearchOption.AllDirectories)) {
+			// m_FileName does not exist. A subfolder that cannot be read leaves the folder's own
+			// files.
+			String[] files;
+			try {
+				files = Directory.GetFiles(dirName, "*", System.IO.SearchOption.AllDirectories);
+			}
+			catch (UnauthorizedAccessException) {
+				files = Directory.GetFiles(dirName, "*", System.IO.SearchOption.TopDirectoryOnly);
+			}
+			foreach (String name in files) {
 				if (Path.GetExtension(name).ToLower() == ".xyz") {
 					m_XYZFileList.Add(Path.GetFileName(name));
 				}

@@ -589,7 +589,8 @@ namespace adcalc3d
 
         /// <summary>
         /// The table files are written only when the binary mat file has been written. If the
-        /// binary write fails, false is returned and nothing else is saved.
+        /// binary write fails, false is returned and nothing else is saved. A table file that
+        /// cannot be written also gives false.
         /// </summary>
         private bool WriteMatFile()
         {
@@ -602,7 +603,11 @@ namespace adcalc3d
             }
 
             // Write the table file
-            WriteTableFileData();
+            if (!WriteTableFileData())
+            {
+                HelpLib.ShowMessageBox("Unable to create file", "ファイルの作成ができません", Owner.Text, m_LocalizationType, MessageBoxIcon.Warning);
+                return false;
+            }
             return true;
         }
 
@@ -715,13 +720,14 @@ namespace adcalc3d
         }
 
         // Write the table file data
-        private void WriteTableFileData()
+        private bool WriteTableFileData()
         {
-            m_PileData.WriteData(m_FileName);
-            m_AnchorData.WriteData(m_FileName);
-            m_TunnelData.WriteData(m_FileName);
-            m_NodePointData.WriteData(m_FileName);
-            m_NodeElementData.WriteData(m_FileName);
+            bool result = m_PileData.WriteData(m_FileName);
+            result &= m_AnchorData.WriteData(m_FileName);
+            result &= m_TunnelData.WriteData(m_FileName);
+            result &= m_NodePointData.WriteData(m_FileName);
+            result &= m_NodeElementData.WriteData(m_FileName);
+            return result;
         }
 
         /// <summary>

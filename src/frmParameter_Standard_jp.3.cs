@@ -335,8 +335,17 @@ namespace adcalc3d
 
             // Subfolders of the data file's folder are searched as well, but only bare file names
             // are kept. Two files with the same name in different folders therefore both appear,
-            // and the selection matches the first one.
-            string[] fname = System.IO.Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.AllDirectories);            
+            // and the selection matches the first one. A subfolder that cannot be read leaves the
+            // folder's own files.
+            string[] fname;
+            try
+            {
+                fname = System.IO.Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.AllDirectories);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                fname = System.IO.Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.TopDirectoryOnly);
+            }
 
             foreach (string fn in fname)
             {

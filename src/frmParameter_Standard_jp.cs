@@ -532,7 +532,14 @@ namespace adcalc3d
 			}
 			// The table files are keyed on the same m_FileName as the parameter file, so they
 			// follow it on Save As.
-			WriteTableFileData();
+			if (!WriteTableFileData())
+			{
+				HelpLib.ShowMessageBox(
+					"Unable to create file",
+					"ファイルの作成ができません",
+					Owner.Text, m_LocalizationType, MessageBoxIcon.Warning);
+				return false;
+			}
 			return true;
 		}
 
@@ -636,13 +643,14 @@ namespace adcalc3d
 			m_NodeElementData.ReadData(m_FileName);
 		}
 
-		private void WriteTableFileData()
+		private bool WriteTableFileData()
 		{
-			m_PileData.WriteData(m_FileName);
-			m_AnchorData.WriteData(m_FileName);
-			m_TunnelData.WriteData(m_FileName);
-			m_NodePointData.WriteData(m_FileName);
-			m_NodeElementData.WriteData(m_FileName);
+			bool result = m_PileData.WriteData(m_FileName);
+			result &= m_AnchorData.WriteData(m_FileName);
+			result &= m_TunnelData.WriteData(m_FileName);
+			result &= m_NodePointData.WriteData(m_FileName);
+			result &= m_NodeElementData.WriteData(m_FileName);
+			return result;
 		}
 
 		private void cmbForm_SelectedIndexChanged(object sender, EventArgs e)

@@ -90,6 +90,12 @@ namespace adcalc3d.Tests
             C<DataGridView>(frm, "dgvSoil").Rows[1].Cells[1].Value = "18.5";
             Click(frm, "btnPile_AddRows");
             C<DataGridView>(frm, "dgvPile").Rows[0].Cells[3].Value = "7.25";
+            // A folder where the pile file belongs stands for a file that cannot be written.
+            string pile = Path.ChangeExtension(Mat, ".KUI");
+            Directory.CreateDirectory(pile);
+            Assert.Equal(new[] { "Unable to create file" }, Dialogs.Run(() => Click(frm, "btnOK")));
+            Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            Directory.Delete(pile);
             Click(frm, "btnOK");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
 
