@@ -94,6 +94,21 @@ public static class HelpLib
     }
 
     /// <summary>
+    /// フォルダとサブフォルダのファイル。読めないサブフォルダがあればフォルダ直下のファイル
+    /// </summary>
+    public static string[] GetFilesAllDirectories(string folder)
+    {
+        try
+        {
+            return Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
+        }
+        catch (UnauthorizedAccessException)
+        {
+            return Directory.GetFiles(folder, "*", SearchOption.TopDirectoryOnly);
+        }
+    }
+
+    /// <summary>
     /// プログラムを実行して終了を待つ
     /// </summary>
     public static bool RunProcessWait(string programName, string arguments)

@@ -166,15 +166,7 @@ namespace adcalc3d
 
             // フォルダ名を調べて全部のファイルをリストに入れる
             // A subfolder that cannot be read leaves the chosen folder's own files.
-            string[] files;
-            try
-            {
-                files = Directory.GetFiles(txtFolderName.Text, "*", SearchOption.AllDirectories);
-            }
-            catch (UnauthorizedAccessException)
-            {
-                files = Directory.GetFiles(txtFolderName.Text, "*", SearchOption.TopDirectoryOnly);
-            }
+            string[] files = HelpLib.GetFilesAllDirectories(txtFolderName.Text);
             foreach (string file in files)
             {
                 // Lowercased so ".XYZ" and ".Stl" are accepted as well.

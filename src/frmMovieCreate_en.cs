@@ -44,16 +44,7 @@ namespace adcalc3d
 			this.m_MatFileList = new List<frmMovieCreate_en.MatFileInfo>();
 			// Searches subfolders too, and the extension test ignores case. A subfolder that cannot
 			// be read leaves the folder's own files.
-			string[] files;
-			try
-			{
-				files = Directory.GetFiles(Path.GetDirectoryName(this.m_FileName), "*", SearchOption.AllDirectories);
-			}
-			catch (UnauthorizedAccessException)
-			{
-				files = Directory.GetFiles(Path.GetDirectoryName(this.m_FileName), "*", SearchOption.TopDirectoryOnly);
-			}
-			foreach (string text in files)
+			foreach (string text in HelpLib.GetFilesAllDirectories(Path.GetDirectoryName(this.m_FileName)))
 			{
 				if (Path.GetExtension(text).ToLower() == ".mat")
 				{

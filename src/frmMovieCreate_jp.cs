@@ -116,15 +116,7 @@ namespace adcalc3d
             m_MatFileList = new List<MatFileInfo>();
             // The search includes subfolders. m_FileName must contain a folder part before the
             // dialog loads. A subfolder that cannot be read leaves the folder's own files.
-            String[] fileName;
-            try
-            {
-                fileName = Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.AllDirectories);
-            }
-            catch (UnauthorizedAccessException)
-            {
-                fileName = Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.TopDirectoryOnly);
-            }
+            String[] fileName = HelpLib.GetFilesAllDirectories(Path.GetDirectoryName(m_FileName));
             foreach (string name in fileName)
             {
                 // The comparison is case-insensitive, so ".MAT" also matches.

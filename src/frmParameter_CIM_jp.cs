@@ -376,14 +376,7 @@ namespace adcalc3d {
 			// extension test ignores case. Directory.GetFiles throws if the directory of
 			// m_FileName does not exist. A subfolder that cannot be read leaves the folder's own
 			// files.
-			String[] files;
-			try {
-				files = Directory.GetFiles(dirName, "*", System.IO.SearchOption.AllDirectories);
-			}
-			catch (UnauthorizedAccessException) {
-				files = Directory.GetFiles(dirName, "*", System.IO.SearchOption.TopDirectoryOnly);
-			}
-			foreach (String name in files) {
+			foreach (String name in HelpLib.GetFilesAllDirectories(dirName)) {
 				if (Path.GetExtension(name).ToLower() == ".xyz") {
 					m_XYZFileList.Add(Path.GetFileName(name));
 				}

@@ -412,16 +412,7 @@ namespace adcalc3d
             m_XYZFileList = new List<string>();
 
             // A subfolder that cannot be read leaves the folder's own files.
-            string[] files;
-            try
-            {
-                files = Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.AllDirectories);
-            }
-            catch (UnauthorizedAccessException)
-            {
-                files = Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.TopDirectoryOnly);
-            }
-            foreach (string file1 in files)
+            foreach (string file1 in HelpLib.GetFilesAllDirectories(Path.GetDirectoryName(m_FileName)))
             {
                 // The extension is lowered before comparing, so ".XYZ" and ".Xyz" are listed too.
                 if (Path.GetExtension(file1).ToLower() == ".xyz")

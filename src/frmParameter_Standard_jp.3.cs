@@ -337,15 +337,7 @@ namespace adcalc3d
             // are kept. Two files with the same name in different folders therefore both appear,
             // and the selection matches the first one. A subfolder that cannot be read leaves the
             // folder's own files.
-            string[] fname;
-            try
-            {
-                fname = System.IO.Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.AllDirectories);
-            }
-            catch (UnauthorizedAccessException)
-            {
-                fname = System.IO.Directory.GetFiles(Path.GetDirectoryName(m_FileName), "*", SearchOption.TopDirectoryOnly);
-            }
+            string[] fname = HelpLib.GetFilesAllDirectories(Path.GetDirectoryName(m_FileName));
 
             foreach (string fn in fname)
             {

@@ -169,13 +169,7 @@ namespace adcalc3d
             m_ComposeFileList = new List<string>();
             // Searches subfolders too; a subfolder that cannot be read leaves the folder's own
             // files. This throws if the folder no longer exists.
-            string[] files;
-            try {
-                files = System.IO.Directory.GetFiles(txtFolderName.Text, "*", System.IO.SearchOption.AllDirectories);
-            }
-            catch (UnauthorizedAccessException) {
-                files = System.IO.Directory.GetFiles(txtFolderName.Text, "*", System.IO.SearchOption.TopDirectoryOnly);
-            }
+            string[] files = HelpLib.GetFilesAllDirectories(txtFolderName.Text);
             foreach (string file in files) {
                 // Lower-cased so ".XYZ" and ".STL" also match.
                 string ext = Path.GetExtension(file).ToLower();
