@@ -1734,10 +1734,9 @@ namespace adcalc3d
                 m_Data.FileName = file_name;
 
                 int ii, jj;
-                string sBuf = "binary";
                 // 15-byte magic field checked by IsBinary and ReadBinary. The zero padding after
                 // the 6 characters provides the terminator.
-                WriteBinaryString(ref bw, sBuf, 15);
+                WriteBinaryString(ref bw, "binary", 15);
                 WriteBinaryString(ref bw, m_Data.Title, 512);
                 // The sign of the header counts encodes the file type. ADT writes -49/-8/-7/-5 and
                 // MAT writes them positive, and CheckFileType on read accepts only the sign that

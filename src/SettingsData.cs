@@ -101,11 +101,11 @@ namespace adcalc3d
         {
             // The company name is read from the all-users data folder, while every other setting
             // uses the per-user folder from CreateIniFileName.
-            string exe_path = System.IO.Path.Combine(GetSpecialFolderPath(CSIDL_COMMON_APPDATA), "ADCALC3D", m_IniFileName);
+            string ini_path = System.IO.Path.Combine(GetSpecialFolderPath(CSIDL_COMMON_APPDATA), "ADCALC3D", m_IniFileName);
             StringBuilder data_buf = new StringBuilder(1024);
             // A missing file, section or key yields the empty default, and values longer than 1023
             // characters are cut short.
-            GetPrivateProfileString("User", "CompanyName", "", data_buf, (UInt32)data_buf.Capacity, exe_path);
+            GetPrivateProfileString("User", "CompanyName", "", data_buf, (UInt32)data_buf.Capacity, ini_path);
             return data_buf.ToString();
         }
         /// <summary>
