@@ -89,7 +89,7 @@ namespace adcalc3d
         #region フォーム内部処理関数
 
         /// <summary>
-        /// DataGridView3座標データールド
+        /// 3座標データの DataGridView を作成
         /// </summary>
         private void CreateGridViewCoordinate()
         {
@@ -743,12 +743,12 @@ namespace adcalc3d
             // 表示元は閉じておく
             this.Hide();
             // プロセスを実行
-            bool bol = HelpLib.RunProcessWait(strPreSystem, strFileName);
+            bool bRet = HelpLib.RunProcessWait(strPreSystem, strFileName);
             // 表示元を再表示
             this.Show();
             // The form is shown again before this check, so it returns whether or not the viewer
             // ran.
-            if (!bol)
+            if (!bRet)
             {
                 HelpLib.ShowMessageBox(
                     "Failed produce preview", "表示できませんでした",

@@ -758,9 +758,7 @@ namespace adcalc3d
         private string CreateOutputFileName()
         {
 
-            string vFileName = Path.Combine(txtFolderName.Text, Path.ChangeExtension(txtOutputFileName.Text, ".XYZ"));
-
-            return vFileName;
+            return Path.Combine(txtFolderName.Text, Path.ChangeExtension(txtOutputFileName.Text, ".XYZ"));
 
         }
 
@@ -804,8 +802,7 @@ namespace adcalc3d
                     // Each number takes at least 9 characters with 3 decimals, but a wider value
                     // is not cut and shifts the following columns. The fourth field is
                     // left-aligned in 19 characters.
-                    string ss = string.Format(" {0, 9:F3} {1, 9:F3} {2, 9:F3} {3, -19}", centerx, centery, z1, vText);
-                    vFileData.Add(ss);
+                    vFileData.Add(string.Format(" {0, 9:F3} {1, 9:F3} {2, 9:F3} {3, -19}", centerx, centery, z1, vText));
                 }
 
             }
@@ -863,12 +860,12 @@ namespace adcalc3d
 
             // This is the same file CreateOutputFile has just written. It is passed as the only
             // argument.
-            string vLines = CreateOutputFileName();
+            string vFileName = CreateOutputFileName();
 
             // The form stays hidden for the duration of the call and is shown again whatever the
             // result.
             Hide();
-            bool vRet1 = HelpLib.RunProcessWait(AppPath2, vLines);
+            bool vRet1 = HelpLib.RunProcessWait(AppPath2, vFileName);
             Show();
 
             if (!vRet1)

@@ -581,15 +581,13 @@ namespace adcalc3d
         /// </summary>
         private string CreateOutputFileName()
         {
-            string fn = Path.Combine(txtFolderName.Text, Path.ChangeExtension(txtOutputFileName.Text, ".XYZ"));
-            return fn;
+            return Path.Combine(txtFolderName.Text, Path.ChangeExtension(txtOutputFileName.Text, ".XYZ"));
         }
         
         private string CreateWorkFileName()
         {
             // Fixed name in the selected folder, so each run overwrites the previous work file.
-            string fn = Path.Combine(txtFolderName.Text, "Working.$$2");
-            return fn;
+            return Path.Combine(txtFolderName.Text, "Working.$$2");
         }
         
         /// <summary>
@@ -649,8 +647,7 @@ namespace adcalc3d
             // 使う子ファイルの数
             Contents.Add(m_SelectComposeFileList.Count.ToString());
 
-            // The count line comes before the names. Names are bare file names without any
-            // subfolder.
+            // The count line comes before the names. Names are relative to the chosen folder.
             foreach(SelectInfo info in m_SelectComposeFileList)
             { 
                 Contents.Add(info.Name);

@@ -236,8 +236,7 @@ namespace adcalc3d
 			List<int> list = new List<int>();
 			foreach (object obj in this.lstAvailableMatFile.SelectedIndices)
 			{
-				int item = (int)obj;
-				list.Add(item);
+				list.Add((int)obj);
 			}
 			// Sorting keeps the added files in the on-screen order of the available list, whatever
 			// order they were clicked in.
