@@ -802,8 +802,6 @@ namespace adcalc3d
             {
                 return;
             }
-            // As with the viewer, playback gets no arguments and finds the movie through the saved
-            // settings.
             m_SettingsData.SetMovieFile(ofd.FileName);
             if (m_LocalizationType == "English")
             {
@@ -852,6 +850,8 @@ namespace adcalc3d
             {
                 return;
             }
+            // As with the viewer, playback gets no arguments and finds the movie through the saved
+            // settings.
             m_SettingsData.SetMovieFile(ofd.FileName);
             string ProgramName = Path.Combine(HelpLib.GetAppPath(), GetPostSystemProgramName());
             m_Form.Hide();

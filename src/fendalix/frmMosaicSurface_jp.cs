@@ -13,8 +13,8 @@ namespace adcalc3d
         //////////////////////////////////////////////////////////////////////////////
         public class SelectInfo {
             /// <summary>
-            /// One file chosen in one of the five surface combo boxes: Name is the bare file name
-            /// and Index is the box number, 1 to 5. The default Index of -1 matches no box.
+            /// One file chosen in one of the five surface combo boxes: Name is the file name relative
+            /// to the chosen folder and Index is the box number, 1 to 5. The default Index of -1 matches no box.
             /// </summary>
             public string Name;
             public Int32 Index;
