@@ -83,10 +83,9 @@ namespace adcalc3d {
 			if (name == null)
 				return;
 
-			String item = menu.Text.ToString();
-			if (item == "保存" || item == "上書き保存" || item == "Save") {
+			if (name == "保存" || name == "上書き保存" || name == "Save") {
 				SaveMatFile();
-			} else if (item == "終了" || item == "Quit") {
+			} else if (name == "終了" || name == "Quit") {
 				Close();
 			}
 		}

@@ -364,7 +364,7 @@ namespace adcalc3d
                 return;
             }
 
-            string name = menu.Text.ToString();
+            string name = menu.Text;
             switch (name)
             {
                 // 新規作成/new

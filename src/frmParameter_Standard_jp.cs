@@ -351,7 +351,7 @@ namespace adcalc3d
 			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
 			if (menuItem == null) { return; }
 			if (menuItem.Text == null) { return; }
-			string menuItemName = menuItem.Text.ToString();
+			string menuItemName = menuItem.Text;
 			// The dispatch matches the visible menu text in both languages. Renaming a menu
 			// caption without adding it here leaves that item doing nothing.
 			switch (menuItemName)
@@ -390,8 +390,6 @@ namespace adcalc3d
 			m_SettingsData.SetMatFileAll(m_FileName);
 			// データ初期化
 			m_MatFile.InitData();
-			// Only the pile, anchor and tunnel tables are reset; the node point and node element
-			// tables keep their current contents.
 			InitTableFileData();
 			// Writing comes before the licence adjustment, so the file holds the unadjusted
 			// defaults until the next save.
