@@ -439,7 +439,8 @@ namespace adcalc3d
             // no single height per X/Y. Its sign only follows the order of the points, and
             // GetPlaneDataZ gives the same height for either sign. Collinear points give a NaN
             // normal, which is rejected too.
-            if (double.IsNaN(GetDot(v3, nv)) || Math.Abs(GetDot(v3, nv)) < 1E-06)
+            double nz = GetDot(v3, nv);
+            if (double.IsNaN(nz) || Math.Abs(nz) < 1E-06)
             {
                 return false;
             }
