@@ -17,8 +17,11 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 export MONO_IOMAP=all
 status=0
 rm -f tests/adcalc3d.Tests/bin/results.xml
-xvfb-run -a mono "$runner" tests/adcalc3d.Tests/bin/Debug/net48/adcalc3d.Tests.dll \
+# A new empty per-user settings folder for each run, as on a machine where the program never ran.
+config=$(mktemp -d)
+XDG_CONFIG_HOME=$config xvfb-run -a mono "$runner" tests/adcalc3d.Tests/bin/Debug/net48/adcalc3d.Tests.dll \
     -noshadow -parallel none -xml tests/adcalc3d.Tests/bin/results.xml || status=$?
+rm -rf "$config"
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("tests/adcalc3d.Tests/bin/results.xml").getroot().find("assembly")

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace adcalc3d.Tests
@@ -19,11 +20,15 @@ namespace adcalc3d.Tests
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
-        /// <summary>Runs the action; returns the text of each modal window answered (a message box's message).</summary>
+        /// <summary>
+        /// Runs the action; returns the text of each modal window answered (a message box's message).
+        /// An answer that throws closes its window, and the run then throws that exception.
+        /// </summary>
         public static List<string> Run(Action action, params Action<Form>[] answers)
         {
             var seen = new List<Form>();
             var texts = new List<string>();
+            Exception error = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -33,12 +38,17 @@ namespace adcalc3d.Tests
                     seen.Add(form);
                     texts.Add(MessageText(form) ?? form.Text);
                     var answer = texts.Count <= answers.Length ? answers[texts.Count - 1] : Click("Cancel");
-                    form.BeginInvoke(new Action(() => answer(form)));
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { answer(form); }
+                        catch (Exception ex) { error = error ?? ex; form.Close(); }
+                    }));
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             return texts;
         }
 
