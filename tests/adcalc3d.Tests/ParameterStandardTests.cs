@@ -9,7 +9,7 @@ namespace adcalc3d.Tests
     public class ParameterStandardTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "ps_" + Guid.NewGuid().ToString("N"));
-        readonly string ini = "ps_" + Guid.NewGuid().ToString("N") + ".ini";
+        readonly SettingsData settings = new SettingsData { m_IniFileName = "ps_" + Guid.NewGuid().ToString("N") + ".ini" };
         string Mat => Path.Combine(dir, "A.MAT");
 
         public ParameterStandardTests()
@@ -32,7 +32,7 @@ namespace adcalc3d.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Directory.Delete(dir, true);
-            File.Delete(new SettingsData { m_IniFileName = ini }.CreateIniFileName());
+            File.Delete(settings.CreateIniFileName());
         }
 
         // As ProcessManager.ClickParameter opens it.
@@ -41,7 +41,7 @@ namespace adcalc3d.Tests
             var pm = new ProcessManager();
             pm.SetSystemManager(new adcalc3dLib1.CSystemManagerCSharp
             {
-                m_IniFileName = ini, m_AppType = "Standard", m_LocalizationType = language, m_LicenseType = "Product",
+                m_IniFileName = settings.m_IniFileName, m_AppType = "Standard", m_LocalizationType = language, m_LicenseType = "Product",
                 m_LicenseDataList = { "LayerMax", "CalculationFormula1", "CalculationFormula2", "CalculationFormula3" }
             });
             if (language == "English")
